@@ -6,7 +6,6 @@ using SYSADEX.SDK.Core;
 using SYSADEX.SDK.Core.Auth;
 using SYSADEX.SDK.Core.Interface;
 using SYSADEX.SDK.Core.Model;
-using SYSADEX.SDK.DataConnect.Client;
 using SYSADEX.SDK.DataConnect.Model;
 
 namespace SYSADEX.SDK.DataConnect.Api

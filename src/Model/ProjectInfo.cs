@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace SYSADEX.SDK.DataConnect.Model
+{
+	/// <summary>
+	/// A project
+	/// </summary>
+	[DataContract]
+	public class ProjectInfo
+	{
+		/// <summary>
+		/// The id of the project
+		/// </summary>
+		[DataMember(Name="assetId", EmitDefaultValue=false)]
+		public string AssetId { get; set; }
+
+		/// <summary>
+		/// The name of the project
+		/// </summary>
+		[DataMember(Name="name", EmitDefaultValue=false)]
+		public string Name { get; set; }
+
+		/// <summary>
+		/// The id of its parent folder
+		/// </summary>
+		[DataMember(Name="parentId", EmitDefaultValue=false)]
+		public string ParentId { get; set; }
+	}
+}
