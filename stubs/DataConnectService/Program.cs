@@ -43,6 +43,7 @@ namespace DataConnectService
                 }
             });
             AssetRoutes.Map(app, store);
+            FileRoutes.Map(app, store);
             return app;
         }
 

@@ -32,12 +32,29 @@ namespace DataConnectService
         public Version Latest => Versions.LastOrDefault(v => !v.Pending);
     }
 
+    /// <summary>
+    /// A multipart upload: the version it makes, one storage token a part, and the name that a
+    /// versioned upload gives the asset.
+    /// </summary>
+    public class Multipart
+    {
+        public Asset Asset;
+        public Version Version;
+        public List<string> Tokens;
+        public string Name;
+    }
+
     public class Store
     {
         public readonly string ServiceToken;
         public readonly long Quota;
         public readonly Dictionary<string, Asset> Assets = new Dictionary<string, Asset>();
         private readonly Dictionary<string, Asset> roots = new Dictionary<string, Asset>();
+        // The bytes stored at each presigned address, by its token.
+        public readonly Dictionary<string, byte[]> Blobs = new Dictionary<string, byte[]>();
+        // The pending version that each single upload address completes.
+        public readonly Dictionary<string, (Asset Asset, Version Version)> Uploads = new Dictionary<string, (Asset, Version)>();
+        public readonly Dictionary<string, Multipart> Multiparts = new Dictionary<string, Multipart>();
 
         public Store(string serviceToken, long quota)
         {
@@ -146,6 +163,36 @@ namespace DataConnectService
             Assets[asset.Id] = asset;
             return asset;
         }
+
+        /// <summary>
+        /// A pending version n+1 of the asset.
+        /// </summary>
+        public Version NewVersion(Asset asset, Dictionary<string, object> metadata)
+        {
+            var version = new Version { Number = asset.Versions.Count + 1, Token = NewToken(), Metadata = metadata };
+            asset.Versions.Add(version);
+            return version;
+        }
+
+        /// <summary>
+        /// The given version, or the latest when none is given; 404 when it doesn't exist.
+        /// </summary>
+        public static Version FindVersion(Asset asset, long? number) =>
+            (number == null ? asset.Latest : asset.Versions.FirstOrDefault(v => !v.Pending && v.Number == number))
+            ?? throw new ServiceError(404, $"{asset.Id} has no version {number}");
+
+        /// <summary>
+        /// Makes the pending version the latest, with the bytes stored at its address.
+        /// </summary>
+        public void Finish(Asset asset, Version version, Dictionary<string, object> metadata)
+        {
+            version.Pending = false;
+            version.Size = Blobs[version.Token].LongLength;
+            version.Uploaded = asset.Updated = DateTime.UtcNow;
+            version.Metadata = metadata ?? version.Metadata;
+        }
+
+        public static string NewToken() => Guid.NewGuid().ToString("N");
 
         public static string Extension(string name) => Path.GetExtension(name ?? "").TrimStart('.');
 
