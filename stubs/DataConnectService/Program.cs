@@ -44,6 +44,8 @@ namespace DataConnectService
             });
             AssetRoutes.Map(app, store);
             FileRoutes.Map(app, store);
+            ProjectRoutes.Map(app, store);
+            TreeRoutes.Map(app, store);
             return app;
         }
 

@@ -192,6 +192,19 @@ namespace DataConnectService
             version.Metadata = metadata ?? version.Metadata;
         }
 
+        /// <summary>
+        /// The quota setting, the bytes of the user's own files (every stored version), and the
+        /// bytes of each project that the user owns or that is shared with it.
+        /// </summary>
+        public UserQuotaInfo Usage(string user) => new UserQuotaInfo
+        {
+            Quota = Quota,
+            Used = Assets.Values.Where(a => !a.Archived && a.Owner == user)
+                .SelectMany(a => a.Versions).Where(v => !v.Pending).Sum(v => v.Size ?? 0),
+            Groups = Assets.Values.Where(a => Listed(a) && a.Type == "project" && Reaches(user, a))
+                .ToDictionary(a => a.Id, a => a.Size ?? 0)
+        };
+
         public static string NewToken() => Guid.NewGuid().ToString("N");
 
         public static string Extension(string name) => Path.GetExtension(name ?? "").TrimStart('.');

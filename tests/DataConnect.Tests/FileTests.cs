@@ -1,20 +1,18 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
-using System.Text;
 using System.Threading.Tasks;
 using SYSADEX.SDK.Core;
 using SYSADEX.SDK.DataConnect;
 using SYSADEX.SDK.DataConnect.Model;
 using Xunit;
+using static DataConnect.Tests.ServiceFixture;
 
 namespace DataConnect.Tests
 {
     [Collection("service")]
     public class FileTests
     {
-        private static readonly HttpClient http = new HttpClient();
         private readonly ServiceFixture service;
         private readonly string user = ServiceFixture.NewUser();
         private readonly DataConnectClient client;
@@ -27,26 +25,6 @@ namespace DataConnect.Tests
             client = service.Client(user);
             asyncClient = service.AsyncClient(user);
             folder = client.CreateFolder(new FolderInfo { Name = "files" }).AssetId;
-        }
-
-        /// <summary>
-        /// PUTs the bytes to a presigned address, as the caller does, and returns the ETag.
-        /// </summary>
-        private static async Task<string> Put(string url, string text)
-        {
-            var response = await http.PutAsync(url, new StringContent(text));
-            response.EnsureSuccessStatusCode();
-            return response.Headers.ETag.Tag;
-        }
-
-        private static Task<string> Get(string url) => http.GetStringAsync(url);
-
-        private async Task<string> Uploaded(string name, string text)
-        {
-            var upload = client.GetSecureUploadUrl(new UploadFileInfo { ParentId = folder, FileName = name });
-            await Put(upload.UploadUrl, text);
-            client.UploadComplete(upload.UploadUrl);
-            return upload.AssetId;
         }
 
         [Fact]
@@ -83,7 +61,7 @@ namespace DataConnect.Tests
         [Fact]
         public async Task VersionedUpload_ListsBothVersions()
         {
-            string id = await Uploaded("v.txt", "one");
+            string id = await Upload(client, folder, "v.txt", "one");
             var second = client.GetVersionedUploadUrl(new VersionedUploadFileInfo { AssetId = id });
             Assert.Equal(2, second.Version);
             Assert.Single(client.GetAssetVersions(id).Versions);
@@ -122,7 +100,7 @@ namespace DataConnect.Tests
         [Fact]
         public async Task VersionedMultipartUpload_MakesNewVersionWithOriginalFilename()
         {
-            string id = await Uploaded("old.txt", "old");
+            string id = await Upload(client, folder, "old.txt", "old");
             var upload = client.InitiateVersionedMultipartUpload(new InitiateVersionedMultipartUploadRequest { ParentAssetId = folder, AssetId = id, OriginalFilename = "new.txt" });
             var completed = client.CompleteMultipartUpload(upload.UploadId, new CompleteMultipartUploadInfo { ETags = new List<string> { await Put(upload.PresignedUploadUrl, "newer") } });
             Assert.Equal((2L, 5L), (completed.Version.Value, completed.Size.Value));
@@ -137,7 +115,7 @@ namespace DataConnect.Tests
         [Fact]
         public async Task Download_GivesEachVersionsBytes()
         {
-            string id = await Uploaded("d.txt", "version one");
+            string id = await Upload(client, folder, "d.txt", "version one");
             var second = client.GetVersionedUploadUrl(new VersionedUploadFileInfo { AssetId = id });
             await Put(second.UploadUrl, "version two");
             client.UploadComplete(second.UploadUrl);
@@ -161,7 +139,7 @@ namespace DataConnect.Tests
         [Fact]
         public async Task Metadata_SetsVersionOrLatestAndParserMetadataWithServiceKey()
         {
-            string id = await Uploaded("meta.txt", "m");
+            string id = await Upload(client, folder, "meta.txt", "m");
             client.SetMetadata(id, 1, new Dictionary<string, object> { ["k"] = "v1" });
             Assert.Equal("v1", client.GetAssetDetailInfos(new List<string> { id }).Assets[0].Metadata["k"]);
             await asyncClient.SetMetadataAsync(id, null, new Dictionary<string, object> { ["k"] = "latest" });

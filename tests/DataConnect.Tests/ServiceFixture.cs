@@ -1,10 +1,12 @@
 using System;
 using System.Linq;
+using System.Net.Http;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using SYSADEX.SDK.Core.Auth;
 using SYSADEX.SDK.Core.Auth.Interface;
 using SYSADEX.SDK.DataConnect;
+using SYSADEX.SDK.DataConnect.Model;
 using Xunit;
 
 namespace DataConnect.Tests
@@ -14,6 +16,7 @@ namespace DataConnect.Tests
     /// </summary>
     public class ServiceFixture : IAsyncLifetime
     {
+        private static readonly HttpClient http = new HttpClient();
         private WebApplication app;
 
         public string Address { get; private set; }
@@ -31,6 +34,29 @@ namespace DataConnect.Tests
         /// A user that no other test has used.
         /// </summary>
         public static string NewUser() => "user-" + Guid.NewGuid().ToString("N");
+
+        /// <summary>
+        /// PUTs the text to a presigned address, as the caller does, and returns the ETag.
+        /// </summary>
+        public static async Task<string> Put(string url, string text)
+        {
+            var response = await http.PutAsync(url, new StringContent(text));
+            response.EnsureSuccessStatusCode();
+            return response.Headers.ETag.Tag;
+        }
+
+        public static Task<string> Get(string url) => http.GetStringAsync(url);
+
+        /// <summary>
+        /// Uploads a file with the text into the folder and returns its id.
+        /// </summary>
+        public static async Task<string> Upload(DataConnectClient client, string folder, string name, string text)
+        {
+            var upload = client.GetSecureUploadUrl(new UploadFileInfo { ParentId = folder, FileName = name });
+            await Put(upload.UploadUrl, text);
+            client.UploadComplete(upload.UploadUrl);
+            return upload.AssetId;
+        }
 
         public DataConnectClient Client(string user, string serviceToken = "service-token") =>
             new DataConnectClient(Address, new Keys(user, serviceToken));
