@@ -22,7 +22,7 @@ namespace DataConnect.Tests
             this.service = service;
         }
 
-        public void Log(string message) => lines.Add(message);
+        void ISDKLogger.Log(string message) => lines.Add(message);
 
         [Fact]
         public async Task NullBaseAddress_IsReadFromEnvironment_AndEachRequestIsLogged()
