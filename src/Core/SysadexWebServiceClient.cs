@@ -74,9 +74,10 @@ namespace SYSADEX.SDK.Core
                 m => Uri.EscapeDataString(ToText(requestDetails.PathParams[next++])));
             var query = (requestDetails.QueryParams ?? new Dictionary<string, object>())
                 .Where(p => p.Value != null)
-                .Select(p => Uri.EscapeDataString(p.Key) + "=" + Uri.EscapeDataString(ToText(p.Value)));
+                .Select(p => Uri.EscapeDataString(p.Key) + "=" + Uri.EscapeDataString(ToText(p.Value)))
+                .ToList();
             string url = (baseAddress ?? "").TrimEnd('/') + path;
-            if (query.Any())
+            if (query.Count > 0)
             {
                 url += "?" + string.Join("&", query);
             }
