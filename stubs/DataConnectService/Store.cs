@@ -113,17 +113,13 @@ namespace DataConnectService
         }
 
         /// <summary>
-        /// A user reaches what it owns and what sits in a tree shared with it.
+        /// A user reaches what sits in a tree that it owns or that is shared with it.
         /// </summary>
         public bool Reaches(string user, Asset asset)
         {
-            if (asset.Owner == user)
-            {
-                return true;
-            }
             for (var a = asset; a != null; a = a.ParentId == null ? null : Assets[a.ParentId])
             {
-                if (a.SharedWith.Contains(user))
+                if (a.Owner == user || a.SharedWith.Contains(user))
                 {
                     return true;
                 }
