@@ -49,11 +49,9 @@ namespace SYSADEX.SDK.DataConnect.Api {
       requestDetails.RequestHttpMethod = new HttpMethod("PUT");
       requestDetails.RequestHeaders = new Dictionary<string, string>();
       requestDetails.ResponseHeaders = new Dictionary<string, string>();
-      // PathParams is set to a List<object> here so that the cast further down succeeds. Assigning
-      // any other collection type would make that cast throw InvalidCastException.
       requestDetails.PathParams = new List<object>();
       requestDetails.QueryParams = new Dictionary<string, object>();
-      ((List<object>)requestDetails.PathParams).Add(uploadId);
+      requestDetails.PathParams.Add(uploadId);
       // The part details collected while uploading the chunks go in the body. The upload id goes
       // only in the path.
       requestDetails.Entity = completeMultipartUploadInfo;
@@ -81,7 +79,7 @@ namespace SYSADEX.SDK.DataConnect.Api {
       requestDetails.ResponseHeaders = new Dictionary<string, string>();
       requestDetails.PathParams = new List<object>();
       requestDetails.QueryParams = new Dictionary<string, object>();
-      ((List<object>)requestDetails.PathParams).Add(uploadId);
+      requestDetails.PathParams.Add(uploadId);
       requestDetails.Entity = completeMultipartUploadInfo;
       requestDetails.ResponseHeaders.Add("Content-Type", "application/json");
       requestDetails.RequestHeaders.Add("Accept", "application/json");
@@ -108,8 +106,8 @@ namespace SYSADEX.SDK.DataConnect.Api {
       requestDetails.ResponseHeaders = new Dictionary<string, string>();
       requestDetails.PathParams = new List<object>();
       requestDetails.QueryParams = new Dictionary<string, object>();
-      ((List<object>)requestDetails.PathParams).Add(assetId);
-      ((List<object>)requestDetails.PathParams).Add(assetVersion);
+      requestDetails.PathParams.Add(assetId);
+      requestDetails.PathParams.Add(assetVersion);
       requestDetails.RequestHeaders.Add("Accept", "application/json");
       return base.Execute<DirectDownloadResponse>(requestDetails);
     }
@@ -130,8 +128,8 @@ namespace SYSADEX.SDK.DataConnect.Api {
       requestDetails.ResponseHeaders = new Dictionary<string, string>();
       requestDetails.PathParams = new List<object>();
       requestDetails.QueryParams = new Dictionary<string, object>();
-      ((List<object>)requestDetails.PathParams).Add(assetId);
-      ((List<object>)requestDetails.PathParams).Add(assetVersion);
+      requestDetails.PathParams.Add(assetId);
+      requestDetails.PathParams.Add(assetVersion);
       requestDetails.RequestHeaders.Add("Accept", "application/json");
       return await base.ExecuteAsync<DirectDownloadResponse>(requestDetails);
     }
@@ -355,7 +353,7 @@ namespace SYSADEX.SDK.DataConnect.Api {
       requestDetails.ResponseHeaders = new Dictionary<string, string>();
       requestDetails.PathParams = new List<object>();
       requestDetails.QueryParams = new Dictionary<string, object>();
-      ((List<object>)requestDetails.PathParams).Add(assetId);
+      requestDetails.PathParams.Add(assetId);
       requestDetails.ResponseHeaders.Add("Content-Type", "application/json");
       requestDetails.RequestHeaders.Add("Accept", "application/json");
       return base.Execute<DirectDownloadResponse>(requestDetails);
@@ -377,7 +375,7 @@ namespace SYSADEX.SDK.DataConnect.Api {
       requestDetails.ResponseHeaders = new Dictionary<string, string>();
       requestDetails.PathParams = new List<object>();
       requestDetails.QueryParams = new Dictionary<string, object>();
-      ((List<object>)requestDetails.PathParams).Add(assetId);
+      requestDetails.PathParams.Add(assetId);
       requestDetails.ResponseHeaders.Add("Content-Type", "application/json");
       requestDetails.RequestHeaders.Add("Accept", "application/json");
       return await base.ExecuteAsync<DirectDownloadResponse>(requestDetails);
