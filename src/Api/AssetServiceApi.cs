@@ -50,8 +50,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.ResponseHeaders.Add("Content-Type", "application/json");
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
-            var response = Execute<CreateAppLinkResponseInfo>(tmpReq);
-            return response; 
+            return Execute<CreateAppLinkResponseInfo>(tmpReq); 
         }
 
         /// <summary>
@@ -76,8 +75,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = await ExecuteAsync<CreateAppLinkResponseInfo>(tmpReq);
-            return response; 
+            return await ExecuteAsync<CreateAppLinkResponseInfo>(tmpReq); 
         }
         
         
@@ -103,8 +101,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = Execute<CreateFolderResponse>(tmpReq);
-            return response;
+            return Execute<CreateFolderResponse>(tmpReq);
         }
 
         /// <summary>
@@ -129,8 +126,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = await ExecuteAsync<CreateFolderResponse>(tmpReq);
-            return response;
+            return await ExecuteAsync<CreateFolderResponse>(tmpReq);
         }
         /// <param name="assetId">Asset Id</param>
         /// <param name="authKey">The user authentication key</param> 
@@ -153,8 +149,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = Execute<AssetDeleteResponse>(tmpReq);
-            return response;
+            return Execute<AssetDeleteResponse>(tmpReq);
         }
 
         /// <summary>
@@ -180,8 +175,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = await ExecuteAsync<AssetDeleteResponse>(tmpReq);
-            return response;
+            return await ExecuteAsync<AssetDeleteResponse>(tmpReq);
         }
         
         /// <summary>
@@ -209,8 +203,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = Execute<AssetDetailInfos>(tmpReq);
-            return response;
+            return Execute<AssetDetailInfos>(tmpReq);
         }
 
         public async Task<AssetDetailInfos> GetAssetDetailInfosAsync(List<string> assetId, UserAuthKey authKey)
@@ -233,8 +226,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = await ExecuteAsync<AssetDetailInfos>(tmpReq);
-            return response;
+            return await ExecuteAsync<AssetDetailInfos>(tmpReq);
         }
         
         /// <summary>
@@ -264,8 +256,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = Execute<AssetDetailServiceResponse>(tmpReq);
-            return response;
+            return Execute<AssetDetailServiceResponse>(tmpReq);
         }
 
         public async Task<AssetDetailServiceResponse> GetAssetDetailServiceResponseAsync(string assetId, string parentAssetId, UserAuthKey authKey)
@@ -288,8 +279,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = await ExecuteAsync<AssetDetailServiceResponse>(tmpReq);
-            return response;
+            return await ExecuteAsync<AssetDetailServiceResponse>(tmpReq);
         }
         /// <param name="authKey"> User auth key</param>
         public AssetVersionsResponse GetAssetVersions (string assetId, UserAuthKey authKey)
@@ -311,8 +301,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = Execute<AssetVersionsResponse>(tmpReq);
-            return response;
+            return Execute<AssetVersionsResponse>(tmpReq);
 
         }
 
@@ -339,8 +328,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = await ExecuteAsync<AssetVersionsResponse>(tmpReq);
-            return response;
+            return await ExecuteAsync<AssetVersionsResponse>(tmpReq);
 
         }
         /// <param name="principalId">User, UEID</param>
@@ -364,8 +352,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = Execute<DocumentLibraryResponse>(tmpReq);
-            return response;
+            return Execute<DocumentLibraryResponse>(tmpReq);
         }
 
         public async Task<DocumentLibraryResponse> GetDocumentLibraryAsync(string principalId, ServiceAuthKey authKey)
@@ -385,8 +372,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = await ExecuteAsync<DocumentLibraryResponse>(tmpReq);
-            return response;
+            return await ExecuteAsync<DocumentLibraryResponse>(tmpReq);
         }
         /// <summary>
         /// This API lists assets in a certain folder
@@ -413,8 +399,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = Execute<AssetResponse>(tmpReq);
-            return response;
+            return Execute<AssetResponse>(tmpReq);
         }
 
         public async Task<AssetResponse> ListAssetsInFolderAsync(string folderId, UserAuthKey authKey)
@@ -436,8 +421,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = await ExecuteAsync<AssetResponse>(tmpReq);
-            return response;
+            return await ExecuteAsync<AssetResponse>(tmpReq);
         }
         
         
@@ -464,8 +448,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = Execute<AssetResponse>(tmpReq);
-            return response;
+            return Execute<AssetResponse>(tmpReq);
 
         }
 
@@ -488,8 +471,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = await ExecuteAsync<AssetResponse>(tmpReq);
-            return response;
+            return await ExecuteAsync<AssetResponse>(tmpReq);
 
         }
         /// <summary>
@@ -515,8 +497,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = Execute<PaginatedAssetResponse>(tmpReq);
-            return response;
+            return Execute<PaginatedAssetResponse>(tmpReq);
 
         }
 
@@ -542,8 +523,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = await ExecuteAsync<PaginatedAssetResponse>(tmpReq);
-            return response;
+            return await ExecuteAsync<PaginatedAssetResponse>(tmpReq);
 
         }
         
@@ -570,8 +550,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = Execute<RootAssetResponse>(tmpReq);
-            return response;
+            return Execute<RootAssetResponse>(tmpReq);
 
         }
 
@@ -591,8 +570,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = await ExecuteAsync<RootAssetResponse>(tmpReq);
-            return response;
+            return await ExecuteAsync<RootAssetResponse>(tmpReq);
 
         }
         /// <summary>
@@ -623,8 +601,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = Execute<AssetInfo>(tmpReq);
-            return response;
+            return Execute<AssetInfo>(tmpReq);
 
 
         }
@@ -652,8 +629,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.RequestHeaders.Add("Accept", "application/json");
 
 
-            var response = await ExecuteAsync<AssetInfo>(tmpReq);
-            return response;
+            return await ExecuteAsync<AssetInfo>(tmpReq);
         }
         
         /// <summary>
@@ -687,7 +663,7 @@ namespace SYSADEX.SDK.DataConnect.Api
 
             // The result is read as NullResult and then dropped, so a caller of this blocking form
             // gets nothing back from the service.
-            var response = Execute<NullResult>(tmpReq);
+            Execute<NullResult>(tmpReq);
         }
 
         /// <summary>
@@ -715,8 +691,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.ResponseHeaders.Add("Content-Type", "application/json");
 
 
-            var response = await ExecuteAsync<NullResult>(tmpReq);
-            return response;
+            return await ExecuteAsync<NullResult>(tmpReq);
         }
     
         /// <param name="authKey">Service auth key</param>
@@ -744,7 +719,7 @@ namespace SYSADEX.SDK.DataConnect.Api
 
             // The result is read as NullResult and then dropped, so a caller of this blocking form
             // gets nothing back from the service.
-            var response = Execute<NullResult>(tmpReq);
+            Execute<NullResult>(tmpReq);
 
         }
         
@@ -773,8 +748,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             tmpReq.ResponseHeaders.Add("Content-Type", "application/json");
 
 
-            var response = await ExecuteAsync<NullResult>(tmpReq);
-            return response;
+            return await ExecuteAsync<NullResult>(tmpReq);
 
         }
     }
