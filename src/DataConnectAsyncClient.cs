@@ -70,7 +70,7 @@ namespace SYSADEX.SDK.DataConnect
         /// </summary>
         /// <param name="authKeyProvider">Object that provides the authentication key</param>
         /// <param name="sdkLogger">Object that provides logging for the SDK</param>
-        public DataConnectAsyncClient(IAuthKeyProvider authKeyProvider, ISDKLogger sdkLogger = null) : this((string) null, authKeyProvider, sdkLogger)
+        public DataConnectAsyncClient(IAuthKeyProvider authKeyProvider, ISDKLogger sdkLogger = null) : this(null, authKeyProvider, sdkLogger)
         {
         }
 

@@ -69,7 +69,7 @@ namespace SYSADEX.SDK.DataConnect
         /// </summary>
         /// <param name="_authKeyProvider">Object that provides the authentication key</param>
         /// <param name="sdkLogger">Object that provides logging for the SDK</param>
-        public DataConnectClient(IAuthKeyProvider _authKeyProvider, ISDKLogger sdkLogger = null) : this((string) null, _authKeyProvider, sdkLogger)
+        public DataConnectClient(IAuthKeyProvider _authKeyProvider, ISDKLogger sdkLogger = null) : this(null, _authKeyProvider, sdkLogger)
         {
         }
 
