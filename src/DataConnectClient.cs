@@ -290,16 +290,16 @@ namespace SYSADEX.SDK.DataConnect
         {
             // A null folder id is sent as an empty string so the request always carries a folder
             // field; any other value, including an empty string, is sent as given.
-            string path = "";
+            string folderId = "";
             if (folderAssetId != null)
             {
-                path = folderAssetId;
+                folderId = folderAssetId;
             }
 
             // Limit, order and filters are forwarded without checks, so a zero or negative limit
             // reaches the service unchanged.
             PaginatedAssetRequestInfo paginatedAssetRequestInfo = new PaginatedAssetRequestInfo();
-            paginatedAssetRequestInfo.FolderId = path;
+            paginatedAssetRequestInfo.FolderId = folderId;
             // Pass the key from the previous page's response to continue; null starts from the
             // first page.
             paginatedAssetRequestInfo.LastEvaluatedKey = lastEvaluatedKey;
