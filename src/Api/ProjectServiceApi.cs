@@ -44,7 +44,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             // travel only in the body.
             req.URL = "/dhap/dmsvc/api/external/v2/projectservice/createProject";
             req.Authkey = authKey;
-            // POST with the creation info as the entity. The shown code does no null check, so a
+            // POST with the creation info as the entity. No null check is made, so a
             // null createProjectInfo is passed on as it is.
             req.RequestHttpMethod = new HttpMethod("POST");
             // Both header dictionaries are created before anything is added to them, because Add
@@ -109,7 +109,7 @@ namespace SYSADEX.SDK.DataConnect.Api
             req.ResponseHeaders = new Dictionary<string, string>();
             req.PathParams = new List<object> { };
             req.QueryParams = new Dictionary<string, object> { };
-            // The shown code does not check assetId for null or empty before it goes into the
+            // assetId is not checked for null or empty before it goes into the
             // path.
             req.PathParams.Add(assetId);            
             req.RequestHeaders.Add("Accept", "application/json");
